@@ -41,4 +41,93 @@ public class AppTests
         Assert.IsType<MainPage>(started.RootFrame.Content);
         Assert.Same(started.RootFrame, started.RootVisual);
     }
+
+    [Fact]
+    public void MainPageOpensThePickedDemoAndTheFirstBeforeAnyPick()
+    {
+        Child<Button>(Shown).PerformClick();
+        Assert.IsType<ContinuumTransitionStartPage>(Shown);
+        var starts = new[] { typeof(ContinuumTransitionStartPage), typeof(SlideAndSwivelTransitionStartPage), typeof(TileTransitionsStartPage), typeof(TurnstileAndSlideTransitionStartPage) };
+        for (var demo = 0; demo < starts.Length; demo++)
+        {
+            app.RootFrame.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
+            Assert.IsType(starts[demo], Open(demo));
+        }
+    }
+
+    [Fact]
+    public void ContinuumDemoGoesToTheEndPageAndBack()
+    {
+        var start = Open(0);
+        var list = List(start, "ListBox1");
+        Assert.Equal(new[] { "Conference preparation", "Annual report", "Family trip planning", "Moving the office" }, list.ItemsSource.Cast<ToDoItem>().Select(i => i.Name));
+        list.PerformMouseLeftButtonUp();
+        var end = Assert.IsType<ContinuumTransitionEndPage>(Shown);
+        Assert.Same(list, start.GetValue(RadContinuumAnimation.ContinuumElementProperty));
+        Assert.Same(end.FindName("PageHeader"), end.GetValue(RadSlideContinuumAnimation.HeaderElementProperty));
+        Assert.Same(end.FindName("PageTitle"), end.GetValue(RadSlideContinuumAnimation.ApplicationHeaderElementProperty));
+        Assert.IsType<MainPage>(Press("cancel"));
+    }
+
+    [Fact]
+    public void ContinuumNextSelectsAnnualReportOnlyWhenNothingIsSelected()
+    {
+        var list = List(Open(0), "ListBox1");
+        Assert.IsType<ContinuumTransitionEndPage>(Press("next"));
+        Assert.Equal("Annual report", ((ToDoItem)list.SelectedItem).Name);
+        Press("cancel");
+        list = List(Open(0), "ListBox1");
+        list.SelectedIndex = 3;
+        Press("next");
+        Assert.Equal(3, list.SelectedIndex);
+    }
+
+    [Fact]
+    public void SlideAndSwivelDemoGoesToTheEndPageAndBack()
+    {
+        Child<Button>(Open(1)).PerformClick();
+        Assert.IsType<SlideAndSwivelTransitionEndPage>(Shown);
+        Assert.IsType<MainPage>(Press("cancel"));
+        Open(1);
+        Assert.IsType<SlideAndSwivelTransitionEndPage>(Press("next"));
+    }
+
+    [Fact]
+    public void TileDemoGoesToTheEndPageAndBack()
+    {
+        var start = Open(2);
+        var tiles = List(start, "TileContainerListBox");
+        tiles.PerformMouseLeftButtonUp();
+        var end = Assert.IsType<TileTransitionEndPage>(Shown);
+        Assert.Same(tiles, start.GetValue(RadTileAnimation.ContainerToAnimateProperty));
+        var list = List(end, "ListBox1");
+        Assert.Equal(4, list.ItemsSource.Cast<ToDoItem>().Count(i => !i.Icon.OriginalString.Contains("InActive")));
+        Assert.Same(list, end.GetValue(RadTileAnimation.ContainerToAnimateProperty));
+        Assert.IsType<MainPage>(Press("cancel"));
+    }
+
+    [Fact]
+    public void TileNextSelectsTheThirdTileOnlyWhenNothingIsSelected()
+    {
+        var tiles = List(Open(2), "TileContainerListBox");
+        Assert.IsType<TileTransitionEndPage>(Press("next"));
+        Assert.Equal(2, tiles.SelectedIndex);
+        Press("cancel");
+        tiles = List(Open(2), "TileContainerListBox");
+        tiles.SelectedIndex = 0;
+        Press("next");
+        Assert.Equal(0, tiles.SelectedIndex);
+    }
+
+    [Fact]
+    public void TurnstileAndSlideDemoGoesToTheEndPageAndBack()
+    {
+        var list = List(Open(3), "ListBox1");
+        Assert.Equal(4, list.ItemsSource.Cast<ToDoItem>().Count());
+        list.PerformMouseLeftButtonUp();
+        Assert.IsType<TurnstileAndSlideTransitionEndPage>(Shown);
+        Assert.IsType<MainPage>(Press("cancel"));
+        Open(3);
+        Assert.IsType<TurnstileAndSlideTransitionEndPage>(Press("next"));
+    }
 }
