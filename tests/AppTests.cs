@@ -70,19 +70,6 @@ public class AppTests
     }
 
     [Fact]
-    public void ContinuumNextSelectsAnnualReportOnlyWhenNothingIsSelected()
-    {
-        var list = List(Open(0), "ListBox1");
-        Assert.IsType<ContinuumTransitionEndPage>(Press("next"));
-        Assert.Equal("Annual report", ((ToDoItem)list.SelectedItem).Name);
-        Press("cancel");
-        list = List(Open(0), "ListBox1");
-        list.SelectedIndex = 3;
-        Press("next");
-        Assert.Equal(3, list.SelectedIndex);
-    }
-
-    [Fact]
     public void SlideAndSwivelDemoGoesToTheEndPageAndBack()
     {
         Child<Button>(Open(1)).PerformClick();
@@ -106,17 +93,24 @@ public class AppTests
         Assert.IsType<MainPage>(Press("cancel"));
     }
 
-    [Fact]
-    public void TileNextSelectsTheThirdTileOnlyWhenNothingIsSelected()
+    void NextSelectsOnlyWhenNothingIsSelected(int demo, string name, Type end, int whenNone)
     {
-        var tiles = List(Open(2), "TileContainerListBox");
-        Assert.IsType<TileTransitionEndPage>(Press("next"));
-        Assert.Equal(2, tiles.SelectedIndex);
+        var list = List(Open(demo), name);
+        Assert.IsType(end, Press("next"));
+        Assert.Equal(whenNone, list.SelectedIndex);
         Press("cancel");
-        tiles = List(Open(2), "TileContainerListBox");
-        tiles.SelectedIndex = 0;
+        list = List(Open(demo), name);
+        list.SelectedIndex = 3;
         Press("next");
-        Assert.Equal(0, tiles.SelectedIndex);
+        Assert.Equal(3, list.SelectedIndex);
+        Press("cancel");
+    }
+
+    [Fact]
+    public void NextSelectsAnnualReportOrTheThirdTileOnlyWhenNothingIsSelected()
+    {
+        NextSelectsOnlyWhenNothingIsSelected(0, "ListBox1", typeof(ContinuumTransitionEndPage), 1);
+        NextSelectsOnlyWhenNothingIsSelected(2, "TileContainerListBox", typeof(TileTransitionEndPage), 2);
     }
 
     [Fact]
