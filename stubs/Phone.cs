@@ -59,8 +59,8 @@ namespace System.Windows
                     ((FrameworkElement)component).Names[attribute.Value] = target;
                 else if (attribute.Name.Namespace != XNamespace.None)
                     continue;
-                else if (type.GetEvent(name) is EventInfo handler)
-                    handler.AddEventHandler(target, Delegate.CreateDelegate(handler.EventHandlerType, component, attribute.Value));
+                else if (type.GetEvent(name) is EventInfo eventInfo)
+                    eventInfo.AddEventHandler(target, Delegate.CreateDelegate(eventInfo.EventHandlerType, component, attribute.Value));
                 else
                     type.GetProperty(name).SetValue(target, attribute.Value);
             }
